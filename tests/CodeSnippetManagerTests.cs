@@ -70,6 +70,25 @@ namespace Solvaria.CodeLibrary.Tests
         }
 
         /// <summary>
+        /// A snippet without a summary is exported as an empty element; import gives it and the
+        /// snippet after it back whole.
+        /// </summary>
+        [Fact]
+        public void ImportKeepsSnippetsAfterAnEmptySummary()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            CodeSnippetManager.Insert(new CodeSnippetProperty("First", "f", "C", string.Empty, "a();"));
+            CodeSnippetManager.Insert(new CodeSnippetProperty("Second", "g", "C", "s", "b();"));
+            CodeSnippetManager.ExportCodeSnippet(new Collection<string> { "First", "Second" }, file);
+            CodeSnippetManager.DeleteByLanguage("C");
+
+            Assert.Equal(2, CodeSnippetManager.ImportCodeSnippet(file));
+            File.Delete(file);
+            AssertSnippet("First", "f", "C", string.Empty, "a();", CodeSnippetManager.Query("First"));
+            AssertSnippet("Second", "g", "C", "s", "b();", CodeSnippetManager.Query("Second"));
+        }
+
+        /// <summary>
         /// Blank names and languages, a missing import file, an empty export list and the update of
         /// a missing name are refused.
         /// </summary>

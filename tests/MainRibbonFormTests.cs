@@ -68,6 +68,18 @@ namespace Solvaria.CodeLibrary.Tests
         }
 
         /// <summary>
+        /// Editing only the code of a shown snippet is a change that New and Exit ask to save.
+        /// </summary>
+        [Fact]
+        public void EditingOnlyTheCodeIsAChange()
+        {
+            TreeNode node = Field<TreeView>("directoryTreeView").Nodes[0].Nodes[0];
+            Handle("directoryTreeView_NodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+            Field<MemoEdit>("codeMemoEdit").Text = "Console.Write();";
+            Assert.True(form.IsModified);
+        }
+
+        /// <summary>
         /// Close empties typed fields without asking.
         /// </summary>
         [Fact]

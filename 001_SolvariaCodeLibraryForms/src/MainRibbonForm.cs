@@ -981,6 +981,7 @@ namespace Solvaria.CodeLibrary.Forms
 			codeMemoEdit.Size = new Size(774, 346);
 			codeMemoEdit.TabIndex = 6;
 			codeMemoEdit.Leave += new EventHandler(codeMemoEdit_Leave);
+			codeMemoEdit.EditValueChanged += new EventHandler(codeMemoEdit_EditValueChanged);
 			codeMemoEdit.Click += new EventHandler(codeMemoEdit_Click);
 			// 
 			// ribbonGalleryBarItem1

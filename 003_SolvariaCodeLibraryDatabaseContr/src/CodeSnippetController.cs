@@ -349,13 +349,17 @@ namespace Solvaria.CodeLibrary.DatabaseController
                 do
                 {
                     reader.Read();
+                    // An empty element such as <Summary /> has no text node; its field stays empty.
+                    if (reader.IsEmptyElement)
+                    {
+                        continue;
+                    }
+
                     switch (reader.Name)
                     {
                         case "Name":
                             {
-                                // Moves from the start tag to its text node. An empty element such
-                                // as <Name/> has no text node, so the fields read afterwards would
-                                // be taken from the wrong nodes.
+                                // Moves from the start tag to its text node.
                                 reader.Read();
                                 codeSnippet.Name = reader.Value;
                                 // Steps onto the end tag so the next Read moves on to the
