@@ -49,8 +49,8 @@ namespace Solvaria.CodeLibrary.Tests
         }
 
         /// <summary>
-        /// Export writes the checked snippets; import inserts new names, updates existing ones and
-        /// gives the code back as written, markup included.
+        /// Export writes the checked snippets; import inserts new names, updates existing ones, adds
+        /// new languages and gives the code back as written, markup included.
         /// </summary>
         [Fact]
         public void ExportThenImportGivesSnippetsBackWhole()
@@ -64,6 +64,7 @@ namespace Solvaria.CodeLibrary.Tests
             CodeSnippetManager.Update(new CodeSnippetProperty("Select", "Changed", "SQL", "All", "Select 1;"));
             Assert.Equal(2, CodeSnippetManager.ImportCodeSnippet(file));
             File.Delete(file);
+            Assert.True(LanguageManager.CheckLanguageExists("SQL"));
 
             AssertSnippet("Generic", "List", "CSharp", "Sum", "var a = new List<int>(); if (x && y) s = \"q\" + 'c';", CodeSnippetManager.Query("Generic"));
             AssertSnippet("Select", "Query", "SQL", "All", "Select * From T;", CodeSnippetManager.Query("Select"));

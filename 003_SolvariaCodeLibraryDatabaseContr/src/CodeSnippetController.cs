@@ -416,6 +416,12 @@ namespace Solvaria.CodeLibrary.DatabaseController
                     Update(codeSnippet);
                 }
 
+                // A language new to the library is added too, so the rebuilt tree lists it.
+                if (!LanguageController.CheckLanguageExists(codeSnippet.Language))
+                {
+                    LanguageController.Insert(codeSnippet.Language);
+                }
+
                 return true;
             }
             catch
