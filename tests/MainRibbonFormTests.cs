@@ -80,6 +80,21 @@ namespace Solvaria.CodeLibrary.Tests
         }
 
         /// <summary>
+        /// Yes to saving before New or Exit keeps the edits when a field is missing.
+        /// </summary>
+        [Fact]
+        public void NewAndExitKeepEditsWhenTheSaveFails()
+        {
+            Field<TextEdit>("nameTextEdit").Text = "Typed";
+            Answer(DialogResult.Yes, () => Handle("newBarButtonItem_ItemClick", null));
+            Assert.Equal("Typed", Field<TextEdit>("nameTextEdit").Text);
+
+            Answer(DialogResult.Yes, () => Handle("exitBarButtonItem_ItemClick", null));
+            Assert.Equal("Typed", Field<TextEdit>("nameTextEdit").Text);
+            Assert.True(form.Visible);
+        }
+
+        /// <summary>
         /// Close empties typed fields without asking.
         /// </summary>
         [Fact]
@@ -102,6 +117,27 @@ namespace Solvaria.CodeLibrary.Tests
             foreach (string name in new[] { "nameTextEdit", "functionTextEdit", "languageComboBoxEdit", "summaryMemoEdit", "codeMemoEdit" })
             {
                 Assert.Equal(string.Empty, Field<Control>(name).Text);
+            }
+        }
+
+        private static void Answer(DialogResult answer, Action action)
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms)
+                    {
+                        if (box.Modal)
+                        {
+                            box.DialogResult = answer;
+                            break;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
             }
         }
 

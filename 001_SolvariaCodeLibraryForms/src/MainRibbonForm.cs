@@ -1115,14 +1115,19 @@ namespace Solvaria.CodeLibrary.Forms
 
 		private void SetTreeViewImage()
 		{
-			// A new ImageList is built on every call. The keys added here must match the ImageKey
-			// strings assigned below.
+			// A new ImageList is built on every call and the one it replaces is disposed. The keys
+			// added here must match the ImageKey strings assigned below.
 			ImageList imageList = new ImageList();
 			imageList.Images.Add("ClosedFolder", Resources.ClosedFolder);
 			imageList.Images.Add("OpenFolder", Resources.OpenFolder);
 			imageList.Images.Add("File", Resources.File);
 
+			ImageList oldImageList = directoryTreeView.ImageList;
 			directoryTreeView.ImageList = imageList;
+			if (oldImageList != null)
+			{
+				oldImageList.Dispose();
+			}
 
 			// Only two levels are handled: language folders and the snippet files under them.
 			foreach (TreeNode node in directoryTreeView.Nodes)
@@ -1235,7 +1240,7 @@ namespace Solvaria.CodeLibrary.Forms
 					CodeSnippetProperty codeSnippet = new CodeSnippetProperty(nameTextEdit.Text.Trim(), functionTextEdit.Text.Trim(), languageComboBoxEdit.SelectedItem.ToString(), summaryMemoEdit.Text.Trim(), codeMemoEdit.Text);
 
 					//Insert or update.
-					if (!CodeSnippetManager.CheckNameExists(nameTextEdit.Text))
+					if (!CodeSnippetManager.CheckNameExists(codeSnippet.Name))
 					{
 						CodeSnippetManager.Insert(codeSnippet);
 					}
@@ -1243,9 +1248,12 @@ namespace Solvaria.CodeLibrary.Forms
 					{
 						CodeSnippetManager.Update(codeSnippet);
 					}
+					else
+					{
+						return false;
+					}
 
-					// This point is reached, and true returned, after an insert, after an update,
-					// or when the user declined to overwrite.
+					// This point is reached, and true returned, after an insert or an update.
 					nameTextEdit.Properties.ReadOnly = true;
 
 					return true;
@@ -1416,11 +1424,19 @@ namespace Solvaria.CodeLibrary.Forms
 			{
 				DialogResult dialogResult = XtraMessageBox.Show("Do you want to save changes before creating new one?", "Notice", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 
-				// Yes saves and then clears the form whatever the save outcome. No discards the
-				// edits. Cancel keeps the current snippet.
+				// Yes saves and clears the form only when the save succeeds. No discards the edits.
+				// Cancel keeps the current snippet.
 				if (dialogResult == DialogResult.Yes)
 				{
-					SaveCodeSnippet();
+					try
+					{
+						isContinued = SaveCodeSnippet();
+					}
+					catch (Exception ex)
+					{
+						isContinued = false;
+						XtraMessageBox.Show(ex.Message, ex.Source);
+					}
 				}
 				else if (dialogResult == DialogResult.Cancel)
 				{
@@ -1570,7 +1586,15 @@ namespace Solvaria.CodeLibrary.Forms
 
 				if (dialogResult == DialogResult.Yes)
 				{
-					SaveCodeSnippet();
+					try
+					{
+						isContinued = SaveCodeSnippet();
+					}
+					catch (Exception ex)
+					{
+						isContinued = false;
+						XtraMessageBox.Show(ex.Message, ex.Source);
+					}
 				}
 				else if (dialogResult == DialogResult.Cancel)
 				{
@@ -1683,9 +1707,17 @@ namespace Solvaria.CodeLibrary.Forms
 				}
 			}
 
-			// Delete and Export follow the check state of the node that just changed, not whether
-			// any node is still checked.
-			bool enabled = e.Node.Checked;
+			// Delete and Export stay enabled while any node is still checked.
+			bool enabled = false;
+			foreach (TreeNode node in directoryTreeView.Nodes)
+			{
+				enabled |= node.Checked;
+				foreach (TreeNode subNode in node.Nodes)
+				{
+					enabled |= subNode.Checked;
+				}
+			}
+
 			SetDeleteButtonEnabled(enabled);
 			exportBarButtonItem.Enabled = enabled;
 		}
