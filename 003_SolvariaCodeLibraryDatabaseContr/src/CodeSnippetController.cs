@@ -265,6 +265,7 @@ namespace Solvaria.CodeLibrary.DatabaseController
         /// <param name="exportPath">The export file path.</param>
         public static void ExportCodeSnippet(Collection<string> codeSnippetNames, string exportPath)
         {
+            XmlTextWriter writer = null;
             try
             {
                 if (codeSnippetNames == null)
@@ -294,7 +295,7 @@ namespace Solvaria.CodeLibrary.DatabaseController
 
                 // Encoding.Default is the machine's ANSI code page, so an import on a machine with
                 // a different code page may read non-ASCII text differently.
-                XmlTextWriter writer = new XmlTextWriter(exportPath, Encoding.Default);
+                writer = new XmlTextWriter(exportPath, Encoding.Default);
                 writer.WriteStartDocument();
                 // Import looks only for CodeSnippet elements; the root name and element order are
                 // not checked on import.
@@ -318,6 +319,14 @@ namespace Solvaria.CodeLibrary.DatabaseController
             catch
             {
                 throw;
+            }
+            finally
+            {
+                // A writer call that throws leaves the file closed too.
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
