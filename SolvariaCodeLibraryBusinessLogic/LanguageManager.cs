@@ -69,20 +69,20 @@ namespace Solvaria.CodeLibrary.BusinessLogic
     /// <summary>
     /// Check language exists or not.
     /// </summary>
-    /// <param name="langaugeName">Language name</param>
+    /// <param name="languageName">Language name</param>
     /// <returns>True: exists ; False: no exist.</returns>
-    public static bool CheckLanguageExists (string langaugeName)
+    public static bool CheckLanguageExists (string languageName)
     {
       try
       {
         // Blank names throw instead of returning false, so callers must check for blanks before
         // asking whether a language exists.
-        if (string.IsNullOrEmpty(langaugeName) || string.IsNullOrEmpty(langaugeName.Trim()))
+        if (string.IsNullOrEmpty(languageName) || string.IsNullOrEmpty(languageName.Trim()))
         {
           throw new ArgumentNullException ("Language name is null.");
         }
 
-        return LanguageController.CheckLanguageExists (langaugeName);
+        return LanguageController.CheckLanguageExists (languageName);
       }
       catch
       {

@@ -99,10 +99,10 @@ namespace Solvaria.CodeLibrary.DatabaseController
         /// <param name="language">The language of the deleted code snippet.</param>
         public static void DeleteByLanguage(string language)
         {
-            string cmd = @"Delete From T_Code Where Language = ?;";
+            string sql = @"Delete From T_Code Where Language = ?;";
             // Removes every snippet of that language; the language row in T_Language is left
             // alone.
-            Delete(cmd, language);
+            Delete(sql, language);
         }
 
         /// <summary>
@@ -113,18 +113,18 @@ namespace Solvaria.CodeLibrary.DatabaseController
         {
             using (OdbcConnection connection = new OdbcConnection(ConstantString.ConnectionString))
             {
-                OdbcCommand comand = connection.CreateCommand();
+                OdbcCommand cmd = connection.CreateCommand();
                 // Name is the key and cannot be changed through Update; its parameter comes last
                 // to match the final question mark.
-                comand.CommandText = @"Update T_Code Set Function = ?, Language = ?, Summary = ?, Code = ? Where Name = ?;";
-                comand.Parameters.AddWithValue("@Function", codeSnippet.Function ?? string.Empty);
-                comand.Parameters.AddWithValue("@Language", codeSnippet.Language ?? string.Empty);
-                comand.Parameters.AddWithValue("@Summary", codeSnippet.Summary ?? string.Empty);
-                comand.Parameters.AddWithValue("@Code", codeSnippet.Code ?? string.Empty);
-                comand.Parameters.AddWithValue("@Name", codeSnippet.Name ?? string.Empty);
+                cmd.CommandText = @"Update T_Code Set Function = ?, Language = ?, Summary = ?, Code = ? Where Name = ?;";
+                cmd.Parameters.AddWithValue("@Function", codeSnippet.Function ?? string.Empty);
+                cmd.Parameters.AddWithValue("@Language", codeSnippet.Language ?? string.Empty);
+                cmd.Parameters.AddWithValue("@Summary", codeSnippet.Summary ?? string.Empty);
+                cmd.Parameters.AddWithValue("@Code", codeSnippet.Code ?? string.Empty);
+                cmd.Parameters.AddWithValue("@Name", codeSnippet.Name ?? string.Empty);
                 connection.Open();
                 // Throws when no row has this name, and also when several rows share it.
-                if (comand.ExecuteNonQuery() != 1)
+                if (cmd.ExecuteNonQuery() != 1)
                 {
                     throw new InvalidOperationException("Update operation failed.");
                 }

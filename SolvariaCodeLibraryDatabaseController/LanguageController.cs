@@ -76,15 +76,15 @@ namespace Solvaria.CodeLibrary.DatabaseController
         /// <summary>
         /// Check whether the language exists already.
         /// </summary>
-        /// <param name="langaugeName">The checked language.</param>
+        /// <param name="languageName">The checked language.</param>
         /// <returns>Return true if already exists. Otherwise return false.</returns>
-        public static bool CheckLanguageExists(string langaugeName)
+        public static bool CheckLanguageExists(string languageName)
         {
             using (OdbcConnection connection = new OdbcConnection(ConstantString.ConnectionString))
             {
                 OdbcCommand cmd = connection.CreateCommand();
                 cmd.CommandText = @"Select * From T_Language Where Language = ?;";
-                cmd.Parameters.AddWithValue("@Language", langaugeName ?? string.Empty);
+                cmd.Parameters.AddWithValue("@Language", languageName ?? string.Empty);
                 connection.Open();
 
                 OdbcDataReader reader = cmd.ExecuteReader();
@@ -92,7 +92,7 @@ namespace Solvaria.CodeLibrary.DatabaseController
                 {
                     // The exact ordinal comparison guards against the database matching
                     // case-insensitively; a null argument never matches.
-                    if (reader["Language"].ToString() == langaugeName)
+                    if (reader["Language"].ToString() == languageName)
                     {
                         return true;
                     }

@@ -1460,7 +1460,7 @@ namespace Solvaria.CodeLibrary.Forms
 
 		private void deleteBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			Collection<string> languagesToBeDelete = new Collection<string>();
+			Collection<string> languagesToBeDeleted = new Collection<string>();
 			Collection<string> namesToBeDeleted = new Collection<string>();
 
 			try
@@ -1469,7 +1469,7 @@ namespace Solvaria.CodeLibrary.Forms
 				{
 					if (node.Checked)
 					{
-						languagesToBeDelete.Add(node.Text);
+						languagesToBeDeleted.Add(node.Text);
 					}
 
 					if (node.Nodes != null && node.Nodes.Count > 0)
@@ -1484,7 +1484,7 @@ namespace Solvaria.CodeLibrary.Forms
 					}
 				}
 
-				if (namesToBeDeleted.Count > 0 || languagesToBeDelete.Count > 0)
+				if (namesToBeDeleted.Count > 0 || languagesToBeDeleted.Count > 0)
 				{
 					if (XtraMessageBox.Show("Are you sure to delete the selected code snippet(s)?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 					{
@@ -1495,7 +1495,7 @@ namespace Solvaria.CodeLibrary.Forms
 							CodeSnippetManager.DeleteByName(name);
 						}
 
-						foreach (string language in languagesToBeDelete)
+						foreach (string language in languagesToBeDeleted)
 						{
 							CodeSnippetManager.DeleteByLanguage(language);
 							LanguageManager.Delete(language);
@@ -1787,7 +1787,7 @@ namespace Solvaria.CodeLibrary.Forms
 		{
 			string fileName = (sender as SaveFileDialog).FileName;
 
-			Collection<string> namesToBeExport = new Collection<string>();
+			Collection<string> namesToBeExported = new Collection<string>();
 			// Only checked snippet nodes are exported. A checked language contributes its snippets
 			// through the check propagation in AfterCheck.
 			foreach (TreeNode node in directoryTreeView.Nodes)
@@ -1798,7 +1798,7 @@ namespace Solvaria.CodeLibrary.Forms
 					{
 						if (subNode.Checked)
 						{
-							namesToBeExport.Add(subNode.Text);
+							namesToBeExported.Add(subNode.Text);
 						}
 					}
 				}
@@ -1806,7 +1806,7 @@ namespace Solvaria.CodeLibrary.Forms
 
 			try
 			{
-				CodeSnippetManager.ExportCodeSnippet(namesToBeExport, fileName);
+				CodeSnippetManager.ExportCodeSnippet(namesToBeExported, fileName);
 			}
 			catch (Exception ex)
 			{
@@ -1828,10 +1828,10 @@ namespace Solvaria.CodeLibrary.Forms
 
 			try
 			{
-				int insertedCount = CodeSnippetManager.ImportCodeSnippet(file);
+				int importedCount = CodeSnippetManager.ImportCodeSnippet(file);
 				// The count sets the wording: 3 gives "3 code snippets were imported", while 1 or
 				// 0 gives "code snippet was".
-				XtraMessageBox.Show(insertedCount + " code snippet"+(insertedCount>1?"s were":" was")+ " imported succeed.", "Import Result", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+				XtraMessageBox.Show(importedCount + " code snippet"+(importedCount>1?"s were":" was")+ " imported succeed.", "Import Result", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				// The tree is rebuilt so imported snippets, and any new languages, appear.
 				LanguageDataBinding();
 			}
